@@ -297,9 +297,9 @@ namespace SoulcraftVersionInfo {
         }
 
         public static PlatformData GetPlatform()
-		{
-			return currentPlatformData;
-		}
+        {
+            return currentPlatformData;
+        }
 
         public static PlatformData GetPlatform(Platform platform)
         {
@@ -307,10 +307,10 @@ namespace SoulcraftVersionInfo {
         }
     }
 
-	public class SoulcraftVersion
-	{
+    public class SoulcraftVersion
+    {
         public static Version CurrentVersion = new Version(2,5,1);
-		public static int ProtocolVersion = 22;
+        public static int ProtocolVersion = 22;
 
         public static IAdFree AdFreeCheckerInstance { get; set; }
 
